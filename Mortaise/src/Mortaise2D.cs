@@ -19,11 +19,11 @@ namespace Mortaise
 			System.Windows.Forms.ToolStripMenuItem mi =
 				new ToolStripMenuItem();
 			mi.Text = "Preparation 2D D'une Mortaise";
-			mi.Click += new EventHandler(DrawEllipse_Click);
+			mi.Click += new EventHandler(DrawMortaise_Click);
 			ui.Menus.mnuPlugins.DropDownItems.Add(mi);
 		}
 		
-		private static void DrawEllipse_Click(object sender, EventArgs e)
+		private static void DrawMortaise_Click(object sender, EventArgs e)
 		{
 			double mLargeur = 0;
 			mLargeur = Convert.ToDouble(ThisApplication.PromptForValue("Largeur de la mortaise","Génération mortaise",mLargeur.GetType()));
@@ -47,27 +47,27 @@ namespace Mortaise
 			Line mLignVer = new Line(new Point2F(0,0),new Point2F(0,mPp));
 			// Convert.ToInt32 rounds to nearest, so the 0.2 shifts the rounding point. Example:
 			// width 20, tool 6 gives 3.13, rounds to 3, plus 1 gives 4.
-			int nbrX = Convert.ToInt32((mLargeur) / mOutil-0.2)+1;
-			nbrX = nbrX - mDiminY;
-			int nbrY = Convert.ToInt32((mLongueur) / mOutil-0.2)+1;
-			nbrY = nbrY - mDiminX;
+			int nbrY = Convert.ToInt32((mLargeur) / mOutil-0.2)+1;
+			nbrY = nbrY - mDiminY;
+			int nbrX = Convert.ToInt32((mLongueur) / mOutil-0.2)+1;
+			nbrX = nbrX - mDiminX;
 			// The first row sits half a tool inside the mortise's lower edge.
-			double mPm = (mPp-mLargeur)/2 + mOutil *0.5;
-			// The loops run to <=, so there are nbrX+1 rows and nbrY+1 columns of circles.
-			for(int j=0;j<=nbrX;j++)
+			double decalY = (mPp-mLargeur)/2 + mOutil *0.5;
+			// The loops run to <=, so there are nbrY+1 rows and nbrX+1 columns of circles.
+			for(int j=0;j<=nbrY;j++)
 			{
 				
 				// Each row restarts at the mortise's left end.
-				double decalY = mX + mOutil *0.5;
-				for(int i=0;i<=nbrY;i++)
+				double decalX = mX + mOutil *0.5;
+				for(int i=0;i<=nbrX;i++)
 				{
-					Circle mOutile = new Circle(new Circle2F(new Point2F(decalY,mPm),mOutil/2));
+					Circle mOutile = new Circle(new Circle2F(new Point2F(decalX,decalY),mOutil/2));
 					_ui.ActiveView.CADFile.Add(mOutile);
 					// This step places the last circle flush with the far end. Example: length 50,
-					// tool 6, nbrY 8 gives a step of 5.5, so centers run from mX+3 to mX+47.
-					decalY = decalY + (mLongueur-mOutil)/nbrY;
+					// tool 6, nbrX 8 gives a step of 5.5, so centers run from mX+3 to mX+47.
+					decalX = decalX + (mLongueur-mOutil)/nbrX;
 				}
-				mPm = mPm + (mLargeur-mOutil)/nbrX;
+				decalY = decalY + (mLargeur-mOutil)/nbrY;
 			}
 			_ui.ActiveView.CADFile.Add(mRectangleD);
 			_ui.ActiveView.CADFile.Add(mLignH);
