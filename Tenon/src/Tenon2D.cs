@@ -16,12 +16,12 @@ namespace Tenon
       public static void InitPlugin(CamBamUI ui)
       {
          _ui = ui;
-         ToolStripMenuItem objImportItem = new ToolStripMenuItem();
+         ToolStripMenuItem objMenuItem = new ToolStripMenuItem();
 
-            objImportItem.Text = "Preparation 2D D'un Tenon";
-            objImportItem.Click += new EventHandler(DrawTenon_Click);
+            objMenuItem.Text = "Preparation 2D D'un Tenon";
+            objMenuItem.Click += new EventHandler(DrawTenon_Click);
 
-            ui.Menus.mnuPlugins.DropDownItems.Add(objImportItem);
+            ui.Menus.mnuPlugins.DropDownItems.Add(objMenuItem);
      }
 
       /// <summary>
