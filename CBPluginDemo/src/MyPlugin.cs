@@ -80,8 +80,7 @@ namespace CBPluginDemo
             _ui.ActiveView.RefreshView();
 
             // The ID is read after the circle is added to the active file.
-            int i = cercle.ID;
-            CamBam.ThisApplication.MsgBox(Convert.ToString(i));
+            CamBam.ThisApplication.MsgBox(Convert.ToString(cercle.ID));
         }
     }
 }
